@@ -168,7 +168,7 @@ namespace DraroLin
             }
             else if (i > 15)
             {
-                reason.Append("Steps must be less than 16\r\n");
+                reason.Append("Line width must be less than 16\r\n");
                 errors = true;
             }  // 1 and 15
 
