@@ -102,6 +102,7 @@ namespace DraroLin
                 } // go around full circle.
                 // Closes the loop, since the sampling stops short of t = 2π.
                 g.DrawLine(p, prevX, prevY, firstPrevX, firstPrevY); // link last pixel with first.
+                p.Dispose();
 
                 Cursor.Current = Cursors.Default;
             } // if pattern data
@@ -240,6 +241,7 @@ namespace DraroLin
             SolidBrush b = new SolidBrush(mainColour);
 
             e.Graphics.FillRectangle(b, 0, 0, panelColour.Width, panelColour.Height);
+            b.Dispose();
         } // panelColour_Paint
 
         /// <summary>
@@ -335,6 +337,11 @@ namespace DraroLin
                         dataGridViewParms.Rows.Add(radius, speed, phase);
                     } // go down number of rows.
                 }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("File not loaded: " + ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                } // missing or bad colour or row count line.
                 finally
                 {
                     if (sr != null) sr.Dispose();
