@@ -32,7 +32,7 @@ namespace DraroLin
         {
             Graphics g = e.Graphics;
             int r, c;
-            double t, tShift, deltaT, twoPi, sumX, sumY, scale;
+            double t, deltaT, twoPi, sumX, sumY, scale;
             int linkX, linkY, halfWidth, halfHeight;
             int prevX = 0, prevY = 0, firstPrevX = 0, firstPrevY = 0;
             bool prevMissing;
