@@ -299,7 +299,7 @@ namespace DraroLin
             StreamReader sr;
             string line, radius, speed, phase;
             int red, green, blue;
-            int rowsChars, i, r, rows;
+            int i, rows;
 
 
             od.CheckFileExists = true;
@@ -324,12 +324,12 @@ namespace DraroLin
                     // Red, green and blue must each lie from 0 to 255 or FromArgb throws.
                     mainColour = Color.FromArgb(red, green, blue);
                     line = sr.ReadLine();
-                    rowsChars = int.Parse(line);
+                    rows = int.Parse(line);
 
                     // Existing rows are removed so loaded rows replace rather than add to the
                     // table.
                     dataGridViewParms.Rows.Clear();
-                    for (i = 0; i < rowsChars; i++)
+                    for (i = 0; i < rows; i++)
                     {
                         radius = sr.ReadLine();
                         speed = sr.ReadLine();
