@@ -345,7 +345,7 @@ namespace DraroLin
                 finally
                 {
                     if (sr != null) sr.Dispose();
-                } // since sw isn't being used --> close.
+                } // since sr isn't being used --> close.
                 // Repaints the colour sample to show the loaded colour.
                 panelColour.Refresh();
                 MessageBox.Show("File Loaded: " + od.FileName);
